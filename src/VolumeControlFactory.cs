@@ -45,9 +45,9 @@ namespace VolumeControl
             var creator = new OwnBuilt.UI.VolumeCreator();
             // Builds the template object, which is then wired up exactly like an existing
             // template.
-            var volumeControl = creator.Create();
+            var controlTemplate = creator.Create();
 
-            return Mount(volumeControl);
+            return Mount(controlTemplate);
         }
 
         /// <inheritdoc />
@@ -75,10 +75,10 @@ namespace VolumeControl
 
             //文本
             var text = resultToggle.gameObject.transform.Find("Label");
-            var control = DependencyInjection.Container.Resolve<IDynamicControlSetter>();
+            var dynamicControlSetter = DependencyInjection.Container.Resolve<IDynamicControlSetter>();
             // Marks the toggle label as internal, so it is handled as part of this control rather
             // than as a separate one.
-            control.SetInternal(text.gameObject, true);
+            dynamicControlSetter.SetInternal(text.gameObject, true);
 
             //滚动条
             var slider = controlTemplate.transform.Find("Progressbar");
