@@ -95,7 +95,7 @@ namespace VolumeControl
 
         #endregion
 
-        #region 事实参数
+        #region 实例参数
 
         /// <summary>
         /// Pack identifier shared by every sprite above; changing it repoints all default assets at
